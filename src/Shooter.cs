@@ -1,0 +1,281 @@
+using UnityEngine;
+
+/// <summary>
+/// Aims the camera, spawns the level's props a few at a time and toggles pause.
+/// </summary>
+public class Shooter : MonoBehaviour {
+	
+	
+	/// <summary>
+	/// Static so the cannon script can read this frame's aim input when it applies spin.
+	/// </summary>
+	public static float HorizontalInput;
+	public static float VerticalInput ;
+	
+	/// <summary>
+	/// Static so the level number survives scene reloads between rounds.
+	/// </summary>
+	public static int level = 1;
+	public GameObject Tower;
+	public GameObject Cylinder;
+	public GameObject smallTower;
+	public GameObject Box;
+	public GameObject Wall;
+	
+	private float turnSpeed = 55f;
+	
+	public static int towerCounter;
+	public int cylinderCounterL;
+	public int cylinderCounterR;
+	public int towerCounterS;
+	public static int boxcount;
+	private int c1;
+	private int c2;
+	private int c3;
+	private int c4;
+	private int c5;
+	private int c6;
+	
+	public static bool isPaused;
+	private static GUITexture black;
+	public AudioClip pauseSound;
+	private int wallCounter;
+
+	public AudioClip resetSound;
+
+
+    /// <summary>
+    /// Number of cubes for the current level; levels above 5 all use 44.
+    /// </summary>
+    public static int CubeCount;
+
+ void Start()
+ {
+    // Clearing this flag makes the ad script show an interstitial on later scene loads.
+    adtoggle.firststart = false;
+    if ( level == 1) { CubeCount = 14; }
+    if (level == 2) { CubeCount = 21; }
+    if (level == 3) { CubeCount = 27; }
+    if (level == 4) { CubeCount = 32; }
+    if (level == 5) { CubeCount = 38; }
+    if (level > 5 ) { CubeCount = 44; }
+ }
+
+	// Update is called once per frame
+	void Update () {
+	
+	    
+		FPSControl ();
+		
+		SetupProps ();
+		
+		ClearCheck ();
+
+	}
+	
+	void ResetLevel()
+	{
+	  Application.LoadLevel(Application.loadedLevel);
+	}
+	
+	void FPSControl()
+	{
+	  
+	    // Aim is frozen while paused, after a clear, or with two or more touches on screen.
+	    if ( !isPaused && spaceScore.levelClear == false && Input.touchCount < 2){
+		HorizontalInput = CFInput.GetAxis("Horizontal") * Time.deltaTime * turnSpeed;
+		VerticalInput = CFInput.GetAxis("Vertical") * Time.deltaTime * -turnSpeed;
+		
+		transform.Rotate(VerticalInput,HorizontalInput,0);
+
+		var rot = transform.eulerAngles.x;
+		// Rebuilding the angles with z at 0 removes the roll that pitch and yaw rotations build
+		// up.
+		transform.eulerAngles = new Vector3(rot,transform.eulerAngles.y,0);
+	                       
+	    if (CFInput.GetKeyDown(KeyCode.R)) {
+				audio.PlayOneShot(resetSound,0.1f);
+                spaceScore.cubeScore = 0;
+	            spaceScore.levelClear = false;
+				// The reload is delayed 0.3 s so the reset sound can play first.
+				Invoke("ResetLevel",0.3f);
+				isPaused = false;
+		}
+		
+		}
+		
+	}
+	
+	/// <summary>
+	/// Runs every frame; each prop type spawns at most one instance per frame until its counter
+	/// reaches the target.
+	/// </summary>
+	void SetupProps ()
+	{
+	    if( level == 1 )
+	    {
+	            cylinderCounterL = 1;
+		        cylinderCounterR = 1;
+		        boxcount = 0;
+		        towerCounter = 1;
+				towerCounterS = 2;
+				// Walls only appear in time-attack mode; otherwise wallCounter keeps its value of
+				// 0.
+				if(timed.timeAttack == true) { wallCounter = 0;}
+	    }
+	    
+	    if ( level == 2 )
+	    {
+		        cylinderCounterL = 2;
+		        cylinderCounterR = 2;
+		        boxcount = 1;
+		        towerCounter = 2;
+				towerCounterS = 2;
+				if(timed.timeAttack == true) { wallCounter = 1;}
+	    }
+	    
+	    if ( level == 3 )
+	    {
+		        cylinderCounterL = 2;
+		        cylinderCounterR = 2;
+		        boxcount = 1;
+		        towerCounter = 3;
+				towerCounterS = 2;
+				if(timed.timeAttack == true) { wallCounter = 2;}
+	    }
+	    
+	    if (level == 4 )
+	    {
+		        cylinderCounterL = 2;
+		        cylinderCounterR = 2;
+		        boxcount = 2;
+		        towerCounter = 3;
+				towerCounterS = 3;
+				if(timed.timeAttack == true) { wallCounter = 2;}
+	    }
+	    
+	    if ( level == 5 )
+	    {
+		        cylinderCounterL = 2;
+		        cylinderCounterR = 2;
+		        boxcount = 2;
+		        towerCounter = 4;
+				towerCounterS = 3;
+				if(timed.timeAttack == true) { wallCounter = 3;}
+	    }
+	    
+	    if ( level > 5 ) 
+	    { 
+		        cylinderCounterL = 2;
+		        cylinderCounterR = 2;
+		        boxcount = 4;
+		        towerCounter = 4;
+				towerCounterS = 4;
+				if(timed.timeAttack == true) { wallCounter = 4;}
+	    }
+	    
+	    if ( c1 < cylinderCounterL)
+	    {
+	          Vector3 position = new Vector3(-6,3,Random.Range(-10f,6f));
+			  // Layer mask 512 is layer 9 only; a spot that overlaps anything on that layer is
+			  // skipped, and the spawn is retried next frame.
+			  bool br1 = Physics.CheckSphere(position,4f,512);
+			  if (!br1)
+			  {
+	   		       GameObject obj = Instantiate(Cylinder,position,Quaternion.identity) as GameObject;
+			      c1 ++;
+			  }
+	    }
+	    
+	    
+	    if ( c5 < boxcount)
+	    {
+	          Vector3 position5 = new Vector3(Random.Range(-4.5f,6),1.5f,Random.Range(-8f,6f));
+	           bool br5 = Physics.CheckSphere(position5,4f,512);
+			  if (!br5)
+			  {
+	   		       GameObject obj5 = Instantiate(Box,position5,Quaternion.identity) as GameObject;
+			      c5 ++;
+			  }
+	    }
+	    
+	    
+	     
+	     if ( c2 < cylinderCounterR)
+	     
+	    {
+	          Vector3 position2 = new Vector3(12.5f,3,Random.Range(-10f,6f));
+	          bool br = Physics.CheckSphere(position2,3f,512);
+			  if (!br)
+			  {
+	   		       GameObject obj2 = Instantiate(Cylinder,position2,Quaternion.identity) as GameObject;
+			      c2 ++;
+			  }
+	    }
+	    
+	    if ( c3 < towerCounter )
+	    {
+	          Vector3 position3 = new Vector3(Random.Range(-6f,8f),4.985216f,Random.Range(-10f,10f));
+	          bool br2 = Physics.CheckSphere(position3,4.97f,512);
+			  if (!br2)
+			  {
+	   		       GameObject obj3 = Instantiate(Tower,position3,Quaternion.identity) as GameObject;
+			      c3 ++;
+			  }
+	    }
+	    
+	    
+	     if ( c4 < towerCounterS )
+	    {
+	          Vector3 position4 = new Vector3(Random.Range(-7f,7f),4.985216f,Random.Range(-6f,3f));
+	           bool br3 = Physics.CheckSphere(position4,6,512);
+			  if (!br3)
+			  {
+	   		       GameObject obj4 = Instantiate(smallTower,position4,Quaternion.identity) as GameObject;
+			      c4 ++;
+			  }
+	    }
+	    
+	    
+	    
+	    //wall
+	     if (c6 < wallCounter)
+	     {
+	           // Walls share a fixed height and depth and vary only along x.
+	           Vector3 WallPos = new Vector3(Random.Range(-2,14.5f),0.65f,-1.46f);
+	           bool br4 =  Physics.CheckSphere(WallPos,7f,512);
+	           if (!br4)
+	           {
+	               GameObject wall = Instantiate(Wall,WallPos,Quaternion.identity) as GameObject;
+	               c6 ++;
+	           }
+	     }
+	     
+	     
+	}
+	
+	void ClearCheck ()
+	{
+	   // Pausing is disabled once the level is cleared.
+	   if ( spaceScore.levelClear == false )
+	    {
+	    
+	      if (CFInput.GetKeyDown(KeyCode.Escape) || Input.GetKeyDown(KeyCode.Escape))
+	       {
+				audio.PlayOneShot(pauseSound,0.1f);
+				if (!isPaused)
+				{
+					 // A timeScale of 0 stops physics and the countdown, because both advance by
+					 // deltaTime.
+					 Time.timeScale = 0;
+				     isPaused = true;
+				}
+				else
+				{
+					 Time.timeScale = 1;
+				     isPaused = false;
+				}
+	        }
+	    }
+	}
+}
