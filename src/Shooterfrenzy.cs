@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Frenzy-mode copy of Shooter with larger cube and prop counts; it keeps its own static level and
-/// pause flag.
+/// Frenzy-mode copy of Shooter with larger cube and prop counts; it shares Shooter's level and
+/// pause flag, which the HUD advances and shows.
 /// </summary>
 public class Shooterfrenzy : MonoBehaviour {
 	
@@ -10,7 +10,7 @@ public class Shooterfrenzy : MonoBehaviour {
 	public static float HorizontalInput;
 	public static float VerticalInput ;
 	
-	public static int level = 1;
+	public static int level { get { return Shooter.level; } }
 	public GameObject Tower;
 	public GameObject Cylinder;
 	public GameObject smallTower;
@@ -31,7 +31,7 @@ public class Shooterfrenzy : MonoBehaviour {
 	private int c5;
 	private int c6;
 	
-	public static bool isPaused;
+	public static bool isPaused { get { return Shooter.isPaused; } set { Shooter.isPaused = value; } }
 	private static GUITexture black;
 	public AudioClip pauseSound;
 	private int wallCounter;
