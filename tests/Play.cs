@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using Object = UnityEngine.Object;
 
 // The scripts keep static state, as Unity's do: one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -21,16 +22,44 @@ public abstract class Play
 		timer.timeLeft = 50;
 		timed.timeAttack = false;
 		adtoggle.firststart = true;
+		AdmobVNTIS_Interstitial.created = false;
 		Cannon.power = 600;
 		PCCannon.power = 500;
 		Hedef.score = 0;
 		enemydestroy.basehealth = 10;
 	}
 
-	protected static void TimeAttack()
+	protected static void TimeAttack() { Load("timeattack", Player.TimeAttack); }
+
+	/// <summary>The free-play level: the time-attack level without its countdown, with the free-play HUD.</summary>
+	protected static void FreePlay()
 	{
-		Engine.Level("timeattack", Player.TimeAttack);
-		Engine.Load("timeattack");
+		Player.TimeAttack();
+		Object.Destroy(Find("Countdown"));
+		GameObject bar = Find("Power bar");
+		Object.Destroy(bar.GetComponent<hud>());
+		bar.AddComponent<hudfreeplay>();
+	}
+
+	/// <summary>A frenzy level: the time-attack level with Shooterfrenzy in Shooter's place.</summary>
+	protected static void Frenzy()
+	{
+		Player.TimeAttack();
+		Shooter shooter = Find("Main Camera").GetComponent<Shooter>();
+		Shooterfrenzy frenzy = shooter.gameObject.AddComponent<Shooterfrenzy>();
+		frenzy.Tower = shooter.Tower;
+		frenzy.Cylinder = shooter.Cylinder;
+		frenzy.smallTower = shooter.smallTower;
+		frenzy.Box = shooter.Box;
+		frenzy.Wall = shooter.Wall;
+		frenzy.pauseSound = shooter.pauseSound;
+		Object.Destroy(shooter);
+	}
+
+	protected static void Load(string level, Action build)
+	{
+		Engine.Level(level, build);
+		Engine.Load(level);
 		Engine.Frame();
 	}
 
@@ -45,9 +74,10 @@ public abstract class Play
 		Engine.Frame();
 	}
 
-	protected static void Click(float x, float y)
+	/// <summary>A GUI click this many points below the screen's centre, where NEXT LEVEL stands.</summary>
+	protected static void Click(float below = 0)
 	{
-		Engine.click = new Vector2(x, y);
+		Engine.click = new Vector2(Screen.width / 2, Screen.height / 2 + below);
 		Engine.Frame();
 	}
 
