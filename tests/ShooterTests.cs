@@ -20,15 +20,29 @@ public class ShooterTests : Play
 		Assert.Equal(0, Math.IEEERemainder(cam.eulerAngles.z, 360), 3);
 	}
 
+	/// <summary>Loads the level with only its walls on layer 9, so that nothing but a wall keeps a prop from its spot.</summary>
+	static void LoadWithOnlyWallsOnLayer9(string level, Action build)
+	{
+		Engine.Level(level, build);
+		Engine.Load(level);
+		Shooter shooter = Find("Main Camera").GetComponent<Shooter>();
+		shooter.Tower.layer = shooter.Cylinder.layer = shooter.smallTower.layer = shooter.Box.layer = 0;
+	}
+
+	static int[] Props()
+	{
+		return new[] { "Cylinder", "Tower", "smallTower", "Box", "Wall" }.Select(p => Count(p + "(Clone)")).ToArray();
+	}
+
 	[Fact]
 	public void PropsSpawnOneOfEachKindAFrameUpToTheLevelsCounts()
 	{
-		TimeAttack();
+		LoadWithOnlyWallsOnLayer9("timeattack", Player.TimeAttack);
+		Engine.Frame();
 		Assert.Equal(14, Shooter.CubeCount);
-		Assert.InRange(Count("smallTower(Clone)"), 0, 1);
-		Frames(200);
-		string[] props = { "Cylinder", "Tower", "smallTower", "Box", "Wall" };
-		Assert.Equal(new[] { 2, 1, 2, 0, 0 }, props.Select(p => Count(p + "(Clone)")));
+		Assert.Equal(new[] { 2, 1, 1, 0, 0 }, Props());
+		Frames(10);
+		Assert.Equal(new[] { 2, 1, 2, 0, 0 }, Props());
 	}
 
 	[Fact]
@@ -51,15 +65,12 @@ public class ShooterTests : Play
 	public void WallsRiseOnlyInTimeAttack()
 	{
 		Shooter.level = 2;
-		foreach ((string level, Action build, int walls) in new[] { ("freeplay", (Action)FreePlay, 0), ("timeattack", Player.TimeAttack, 1) }) {
-			Engine.Level(level, build);
-			Engine.Load(level);
-			// Only walls on layer 9, so that nothing but a wall keeps a wall from its spot.
-			Shooter shooter = Find("Main Camera").GetComponent<Shooter>();
-			shooter.Tower.layer = shooter.Cylinder.layer = shooter.smallTower.layer = shooter.Box.layer = 0;
-			Frames(20);
-			Assert.Equal(walls, Count("Wall(Clone)"));
-		}
+		LoadWithOnlyWallsOnLayer9("freeplay", FreePlay);
+		Frames(10);
+		Assert.Equal(0, Count("Wall(Clone)"));
+		LoadWithOnlyWallsOnLayer9("timeattack", Player.TimeAttack);
+		Frames(10);
+		Assert.Equal(1, Count("Wall(Clone)"));
 	}
 
 	[Fact]
