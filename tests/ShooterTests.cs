@@ -122,8 +122,8 @@ public class ShooterTests : Play
 	public void FrenzyPlaysTheHudsLevelAndPause()
 	{
 		Load("frenzy", Frenzy);
-		Assert.Equal(20, Shooterfrenzy.CubeCount);
-		spaceScore.levelClear = true;
+		while (!spaceScore.levelClear) Player.DropCube();
+		Assert.Equal(20, spaceScore.cubeScore);
 		Click();
 		Engine.Frame();
 		Assert.Equal(25, Shooterfrenzy.CubeCount);
