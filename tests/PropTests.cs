@@ -184,7 +184,8 @@ public class PropTests : Play
 		fade.FadeIn();
 		Assert.Equal(0.9f, black.color.a, 4);
 		fade.FadeOut();
-		Assert.Equal((0.81f, 0.91f), ((float)System.Math.Round(black.color.r, 4), (float)System.Math.Round(black.color.a, 4)));
+		Assert.Equal(0.81f, black.color.r, 4);
+		Assert.Equal(0.91f, black.color.a, 4);
 	}
 
 	[Fact]
