@@ -200,7 +200,8 @@ public class PropTests : Play
 		Assert.Equal((1, 0), (enemydestroy.basehealth, Count("Enemy")));
 		Assert.Empty(Engine.scene.OfType<TextAsset>());
 		home.SendMessage("OnCollisionEnter", new Collision(new GameObject("Enemy") { tag = "Enemy" }));
-		Engine.Frame();
+		home.SendMessage("OnCollisionEnter", new Collision(new GameObject("Enemy") { tag = "Enemy" }));
+		Frames(3);
 		Assert.Equal("gover(Clone)", Engine.scene.OfType<TextAsset>().Single().name);
 	}
 

@@ -66,7 +66,7 @@ namespace UnityEngine
 		public static void Hold(string button) { buttonsDown.Add(button); buttonsHeld.Add(button); }
 		public static void Release(string button) { buttonsHeld.Remove(button); buttonsUp.Add(button); }
 
-		/// <summary>One frame: Start where due, Update, the Invoke calls that fell due, OnGUI; then a pending level load.</summary>
+		/// <summary>One frame: Start where due, Update of the enabled, the Invoke calls that fell due, OnGUI of the enabled; then a pending level load.</summary>
 		public static void Frame(float step = 0.02f)
 		{
 			Time.deltaTime = step * Time.timeScale;
@@ -76,13 +76,13 @@ namespace UnityEngine
 				b.started = true;
 				Call(b, "Start", null);
 			}
-			foreach (MonoBehaviour b in behaviours) if (b) Call(b, "Update", null);
+			foreach (MonoBehaviour b in behaviours) if (b && b.enabled) Call(b, "Update", null);
 			foreach (var due in invokes.Where(i => i.due <= Time.time).ToList()) {
 				invokes.Remove(due);
 				if (due.behaviour) Call(due.behaviour, due.method, null);
 			}
 			drawn.Clear();
-			foreach (MonoBehaviour b in behaviours) if (b) Call(b, "OnGUI", null);
+			foreach (MonoBehaviour b in behaviours) if (b && b.enabled) Call(b, "OnGUI", null);
 			EndFrame();
 			if (pendingLevel != null) {
 				string name = pendingLevel;
