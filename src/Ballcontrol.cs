@@ -25,8 +25,12 @@ public class Ballcontrol : MonoBehaviour {
 			
 	height = transform.position.y;
 	
+	// Each charge starts again from the base jump force.
 	if (Input.GetButtonDown("Fire1"))
+	{
 			   charge = Time.deltaTime*500;
+			   jumpforce = 200f;
+	}
 		
 	if (Input.GetButton("Fire1"))
 	{

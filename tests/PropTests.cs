@@ -157,6 +157,11 @@ public class PropTests : Play
 		Engine.Frame();
 		Assert.Equal(500f, body.velocity.y);
 		Assert.Equal(12f, body.velocity.x, 3);
+		Engine.Hold("Fire1");
+		Frames(5);
+		Engine.Release("Fire1");
+		Engine.Frame();
+		Assert.Equal(750f, body.velocity.y);
 		Press(KeyCode.Escape);
 		Assert.True(Engine.quit);
 		Engine.Release("Fire2");
