@@ -9,15 +9,15 @@ public class Cannon : MonoBehaviour {
 	private float charge;
 	
 	/// <summary>
-	/// Static, so all cannons share one power value.
+	/// Static, so all cannons share one power value; its first value is drawn in Start.
 	/// </summary>
-	public static float power = Random.Range(500f, 700f); 
+	public static float power; 
 	public float AimHorizontal;
 	public float AimVertical;
 	
 	// Use this for initialization
 	void Start () {
-		
+		power = Random.Range(500f, 700f);
 	}
 	
 	// Update is called once per frame

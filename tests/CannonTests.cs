@@ -7,11 +7,14 @@ public class CannonTests : Play
 	[Fact]
 	public void HeldFire1ChargesAndReleaseFiresForwardWithThatPower()
 	{
+		Cannon.power = 0;
 		TimeAttack();
+		float start = Cannon.power;
+		Assert.InRange(start, 500f, 700f);
 		Engine.Hold("Fire1");
 		Frames(50);
 		float power = Cannon.power;
-		Assert.Equal(1100f, power, 1);
+		Assert.Equal(start + 500, power, 1);
 		Engine.Release("Fire1");
 		Engine.Frame();
 
