@@ -41,12 +41,12 @@ public class Cannon : MonoBehaviour {
 			
 		if (CFInput.GetButtonUp("Fire1")) {
 			
-			Karpuz();
+			Fire();
 			}
 		}
 	}
 	
-	void Karpuz()
+	void Fire()
 		{
 
 			Rigidbody bulletobj = Instantiate (bullet, transform.position, transform.rotation) as Rigidbody;
@@ -61,10 +61,10 @@ public class Cannon : MonoBehaviour {
 			bulletobj.AddRelativeTorque (Vector3.up*t_ry);
 			
 			// Shot volume scales with power, so 1000 plays at 0.5.
-			float pH = power/2000f;
+			float volume = power/2000f;
 			
-			audio.PlayOneShot(shot, pH);
-			Debug.Log(pH);
+			audio.PlayOneShot(shot, volume);
+			Debug.Log(volume);
 			
 			
 			// A new random starting power is set for the next shot.

@@ -42,13 +42,13 @@ public class PCCannon : MonoBehaviour {
         
         if (Input.GetButtonUp("Fire1")){
             
-           Karpuz ();
+           Fire ();
             
         }
 
 	}
 
-    void Karpuz()
+    void Fire()
     {
 
     {
@@ -69,15 +69,15 @@ public class PCCannon : MonoBehaviour {
             
             
 			// Shot volume scales with charge: 500 gives 0.25, the 2000 cap gives 1.0.
-			var ses = power / 2000;
+			var volume = power / 2000;
             // Only a charged shot cuts off the charge sound; a tap near the base power leaves it
             // playing.
             if (power > 520)
             {
                 audio.Stop();
             }
-			audio.PlayOneShot(shot,ses);
-			Debug.Log (ses);
+			audio.PlayOneShot(shot,volume);
+			Debug.Log (volume);
             // Power and charge return to their base values so the next hold starts from 500.
             power = 500;
             charge = 0;

@@ -32,13 +32,13 @@ public class fps : MonoBehaviour {
             
            
             
-           Karpuz ();
+           Fire ();
             
         }
 
 	}
 
-    void Karpuz()
+    void Fire()
     {
     {
             Rigidbody instance = Instantiate(bullet,transform.position,transform.rotation) as Rigidbody;
