@@ -51,7 +51,6 @@ public class PCCannon : MonoBehaviour {
     void Fire()
     {
 
-    {
             // Fired on button release using whatever power has built up since the press.
             Rigidbody instance = Instantiate(bullet,transform.position,transform.rotation) as Rigidbody;
             
@@ -84,7 +83,6 @@ public class PCCannon : MonoBehaviour {
             
 			
 			
-    }
 
 
     }

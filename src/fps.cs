@@ -40,7 +40,6 @@ public class fps : MonoBehaviour {
 
     void Fire()
     {
-    {
             Rigidbody instance = Instantiate(bullet,transform.position,transform.rotation) as Rigidbody;
             
             
@@ -52,7 +51,6 @@ public class fps : MonoBehaviour {
 			
             power = 6000;
 			
-    }
 
 
     }
