@@ -88,10 +88,9 @@ public class Shooter : MonoBehaviour {
 		
 		transform.Rotate(VerticalInput,HorizontalInput,0);
 
-		var rot = transform.eulerAngles.x;
 		// Rebuilding the angles with z at 0 removes the roll that pitch and yaw rotations build
 		// up.
-		transform.eulerAngles = new Vector3(rot,transform.eulerAngles.y,0);
+		transform.eulerAngles = new Vector3(transform.eulerAngles.x,transform.eulerAngles.y,0);
 	                       
 	    if (CFInput.GetKeyDown(KeyCode.R)) {
 				audio.PlayOneShot(resetSound,0.1f);
@@ -179,10 +178,9 @@ public class Shooter : MonoBehaviour {
 	          Vector3 position = new Vector3(-6,3,Random.Range(-10f,6f));
 			  // Layer mask 512 is layer 9 only; a spot that overlaps anything on that layer is
 			  // skipped, and the spawn is retried next frame.
-			  bool br1 = Physics.CheckSphere(position,4f,512);
-			  if (!br1)
+			  if (!Physics.CheckSphere(position,4f,512))
 			  {
-	   		       GameObject obj = Instantiate(Cylinder,position,Quaternion.identity) as GameObject;
+	   		       Instantiate(Cylinder,position,Quaternion.identity);
 			      c1 ++;
 			  }
 	    }
@@ -191,10 +189,9 @@ public class Shooter : MonoBehaviour {
 	    if ( c5 < boxcount)
 	    {
 	          Vector3 position5 = new Vector3(Random.Range(-4.5f,6),1.5f,Random.Range(-8f,6f));
-	           bool br5 = Physics.CheckSphere(position5,4f,512);
-			  if (!br5)
+			  if (!Physics.CheckSphere(position5,4f,512))
 			  {
-	   		       GameObject obj5 = Instantiate(Box,position5,Quaternion.identity) as GameObject;
+	   		       Instantiate(Box,position5,Quaternion.identity);
 			      c5 ++;
 			  }
 	    }
@@ -205,10 +202,9 @@ public class Shooter : MonoBehaviour {
 	     
 	    {
 	          Vector3 position2 = new Vector3(12.5f,3,Random.Range(-10f,6f));
-	          bool br = Physics.CheckSphere(position2,3f,512);
-			  if (!br)
+			  if (!Physics.CheckSphere(position2,3f,512))
 			  {
-	   		       GameObject obj2 = Instantiate(Cylinder,position2,Quaternion.identity) as GameObject;
+	   		       Instantiate(Cylinder,position2,Quaternion.identity);
 			      c2 ++;
 			  }
 	    }
@@ -216,10 +212,9 @@ public class Shooter : MonoBehaviour {
 	    if ( c3 < towerCounter )
 	    {
 	          Vector3 position3 = new Vector3(Random.Range(-6f,8f),4.985216f,Random.Range(-10f,10f));
-	          bool br2 = Physics.CheckSphere(position3,4.97f,512);
-			  if (!br2)
+			  if (!Physics.CheckSphere(position3,4.97f,512))
 			  {
-	   		       GameObject obj3 = Instantiate(Tower,position3,Quaternion.identity) as GameObject;
+	   		       Instantiate(Tower,position3,Quaternion.identity);
 			      c3 ++;
 			  }
 	    }
@@ -228,10 +223,9 @@ public class Shooter : MonoBehaviour {
 	     if ( c4 < towerCounterS )
 	    {
 	          Vector3 position4 = new Vector3(Random.Range(-7f,7f),4.985216f,Random.Range(-6f,3f));
-	           bool br3 = Physics.CheckSphere(position4,6,512);
-			  if (!br3)
+			  if (!Physics.CheckSphere(position4,6,512))
 			  {
-	   		       GameObject obj4 = Instantiate(smallTower,position4,Quaternion.identity) as GameObject;
+	   		       Instantiate(smallTower,position4,Quaternion.identity);
 			      c4 ++;
 			  }
 	    }
@@ -243,10 +237,9 @@ public class Shooter : MonoBehaviour {
 	     {
 	           // Walls share a fixed height and depth and vary only along x.
 	           Vector3 WallPos = new Vector3(Random.Range(-2,14.5f),0.65f,-1.46f);
-	           bool br4 =  Physics.CheckSphere(WallPos,7f,512);
-	           if (!br4)
+	           if (!Physics.CheckSphere(WallPos,7f,512))
 	           {
-	               GameObject wall = Instantiate(Wall,WallPos,Quaternion.identity) as GameObject;
+	               Instantiate(Wall,WallPos,Quaternion.identity);
 	               c6 ++;
 	           }
 	     }
