@@ -29,12 +29,12 @@ public class Shooter : MonoBehaviour {
 	public int cylinderCounterR;
 	public int towerCounterS;
 	public static int boxcount;
-	private int c1;
-	private int c2;
-	private int c3;
-	private int c4;
-	private int c5;
-	private int c6;
+	private int spawnedCylindersL;
+	private int spawnedCylindersR;
+	private int spawnedTowers;
+	private int spawnedTowersS;
+	private int spawnedBoxes;
+	private int spawnedWalls;
 	
 	public static bool isPaused;
 	private static GUITexture black;
@@ -173,7 +173,7 @@ public class Shooter : MonoBehaviour {
 				if(timed.timeAttack == true) { wallCounter = 4;}
 	    }
 	    
-	    if ( c1 < cylinderCounterL)
+	    if ( spawnedCylindersL < cylinderCounterL)
 	    {
 	          Vector3 position = new Vector3(-6,3,Random.Range(-10f,6f));
 			  // Layer mask 512 is layer 9 only; a spot that overlaps anything on that layer is
@@ -181,66 +181,66 @@ public class Shooter : MonoBehaviour {
 			  if (!Physics.CheckSphere(position,4f,512))
 			  {
 	   		       Instantiate(Cylinder,position,Quaternion.identity);
-			      c1 ++;
+			      spawnedCylindersL ++;
 			  }
 	    }
 	    
 	    
-	    if ( c5 < boxcount)
+	    if ( spawnedBoxes < boxcount)
 	    {
 	          Vector3 position5 = new Vector3(Random.Range(-4.5f,6),1.5f,Random.Range(-8f,6f));
 			  if (!Physics.CheckSphere(position5,4f,512))
 			  {
 	   		       Instantiate(Box,position5,Quaternion.identity);
-			      c5 ++;
+			      spawnedBoxes ++;
 			  }
 	    }
 	    
 	    
 	     
-	     if ( c2 < cylinderCounterR)
+	     if ( spawnedCylindersR < cylinderCounterR)
 	     
 	    {
 	          Vector3 position2 = new Vector3(12.5f,3,Random.Range(-10f,6f));
 			  if (!Physics.CheckSphere(position2,3f,512))
 			  {
 	   		       Instantiate(Cylinder,position2,Quaternion.identity);
-			      c2 ++;
+			      spawnedCylindersR ++;
 			  }
 	    }
 	    
-	    if ( c3 < towerCounter )
+	    if ( spawnedTowers < towerCounter )
 	    {
 	          Vector3 position3 = new Vector3(Random.Range(-6f,8f),4.985216f,Random.Range(-10f,10f));
 			  if (!Physics.CheckSphere(position3,4.97f,512))
 			  {
 	   		       Instantiate(Tower,position3,Quaternion.identity);
-			      c3 ++;
+			      spawnedTowers ++;
 			  }
 	    }
 	    
 	    
-	     if ( c4 < towerCounterS )
+	     if ( spawnedTowersS < towerCounterS )
 	    {
 	          Vector3 position4 = new Vector3(Random.Range(-7f,7f),4.985216f,Random.Range(-6f,3f));
 			  if (!Physics.CheckSphere(position4,6,512))
 			  {
 	   		       Instantiate(smallTower,position4,Quaternion.identity);
-			      c4 ++;
+			      spawnedTowersS ++;
 			  }
 	    }
 	    
 	    
 	    
 	    //wall
-	     if (c6 < wallCounter)
+	     if (spawnedWalls < wallCounter)
 	     {
 	           // Walls share a fixed height and depth and vary only along x.
 	           Vector3 WallPos = new Vector3(Random.Range(-2,14.5f),0.65f,-1.46f);
 	           if (!Physics.CheckSphere(WallPos,7f,512))
 	           {
 	               Instantiate(Wall,WallPos,Quaternion.identity);
-	               c6 ++;
+	               spawnedWalls ++;
 	           }
 	     }
 	     
