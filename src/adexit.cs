@@ -2,13 +2,13 @@ using UnityEngine;
 
 public class adexit : MonoBehaviour {
 	
-	private AdmobVNTIS x;
+	private AdmobVNTIS banner;
 	
 	void Start(){
-		x= (AdmobVNTIS)GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");
+		banner= (AdmobVNTIS)GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");
 		// The banner is hidden at once, but quitting waits three seconds.
 		Invoke("Exitgame",3f);
-		x.hideBanner();
+		banner.hideBanner();
 	}
 	
 	void Exitgame(){
