@@ -40,8 +40,6 @@ public class timer : MonoBehaviour {
 	  // The countdown keeps running below zero; only the display and pause state change.
 	  timeLeft -= Time.deltaTime;
 	
-	 var timeleft = string.Format("{0:0.00}", timeLeft); 
-	
 	  guiText.font.material.color = Color.green;
 	// Each beep fires only in a ±0.01 s window, so a frame longer than about 20 ms can skip it.
 	if ( timeLeft > 4.99f && timeLeft < 5.01f)  
@@ -90,7 +88,7 @@ public class timer : MonoBehaviour {
 	    }
 	
 	 else { 
-	    guiText.text = " " + timeleft;
+	    guiText.text = " " + string.Format("{0:0.00}", timeLeft);
 	 }
 	
 	      
